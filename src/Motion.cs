@@ -62,9 +62,8 @@ public class Motion: MonoBehaviour
 		// Drift stops at LOWER_END, but taps still lift from there.
 		if(transform.position.y > LOWER_END)
 		{
-			float temp_down = downSpeed;
 			Vector2 position = transform.position;
-			position.y -= temp_down;
+			position.y -= downSpeed;
 			transform.position = position;			
 		}
 
